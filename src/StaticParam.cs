@@ -37,5 +37,6 @@ public static class StaticParam
 	public static float minFitness = 1f; // Peor valor de los stats de evaluacion
 
 	public static float maxStat = 200f; // Valor maximo que puede tener cada stat de un personaje
+	public static short maxBehaviorValue = 5; // Valor maximo de cada rasgo de caracter (0 a 5)
 	
 }
