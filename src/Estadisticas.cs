@@ -123,8 +123,8 @@ public class Estadisticas{
 		// Integer division before the assignment, so the mean is truncated.
 		float f = (vida + fuerza + proteccion + inteligencia + valor + velocidad) / 6;
 		f = (f > StaticParam.maxStat) ? StaticParam.maxStat : f;
-		// (10-suerte)/10 is integer division and is 0 for any luck from 1 to 9.
-		this.statFitness = f * ((StaticParam.bestFitness - (10-suerte)/10)/ StaticParam.maxStat);
+		// The luck fraction is taken in floating point, so every point of luck counts.
+		this.statFitness = f * ((StaticParam.bestFitness - (10-suerte)/10f)/ StaticParam.maxStat);
 	}
 	public float GetFitness() => this.statFitness;
 

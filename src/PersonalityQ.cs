@@ -135,6 +135,7 @@ public class PersonalityQ {
     /// <returns>El personaje generado a partir de las respuestas</returns>
     public Caracter EvaluarResultados(short uno, short dos, short tres, short cuatro, short cinco, short seis, short siete, short ocho){
         short val = 0;
+        socialValue = actividadValue = inspeccionValue = enfrentamientoValue = 0;
         // Only eight values can be passed; if preguntas held more entries, the extra ones would
         // reuse the value ocho.
         for(int i = 1; i <= preguntas.Count; i++){
@@ -151,8 +152,6 @@ public class PersonalityQ {
             SetValues(i, val);
         }
         
-        // Calling this again after a first evaluation adds the scores once more, because the
-        // totals are never reset here.
         return CrearCaracter();
     }
 

@@ -456,12 +456,12 @@ public class UIManager : MonoBehaviour
         // A jump records the origin question on lastSaltos. If the top entry already equals the
         // destination, this move is undoing that jump, so the entry is popped instead of stacking
         // a new one. Example: 8 jumps to 13 and pushes 8; Prev at 13 calls MoveToQuestion(8),
-        // which pops the 8 and then pushes 13.
+        // which pops the 8 and pushes nothing.
         if (lastSaltos[lastSaltos.Count - 1] == destino) //Si estoy en un salto...
         {
             lastSaltos.RemoveAt(lastSaltos.Count - 1); //Ire y le quitaré el número porque necesitaré ese hueco.
         }
-        lastSaltos.Add(question);
+        else lastSaltos.Add(question);
         question = destino;
         // The jump is consumed here, so the next Next is a plain step unless an answer sets salto
         // again.

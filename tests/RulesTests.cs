@@ -101,4 +101,21 @@ public class RulesTests
         back.Reverse();
         Assert.Equal(forward, back);
     }
+
+    [Fact]
+    public void LuckRaisesFitness()
+    {
+        float Fitness(short luck)
+        {
+            while (true)
+            {
+                Estadisticas s = new Estadisticas(100, 100, 100, 100, 100, 100, luck);
+                if (s.GetVida() == 100 && s.GetFuerza() == 100 && s.GetProteccion() == 100 && s.GetInteligencia() == 100
+                    && s.GetValor() == 100 && s.GetVelocidad() == 100 && s.GetSuerte() == luck)
+                    return s.GetFitness();
+            }
+        }
+        Assert.True(Fitness(9) > Fitness(5));
+        Assert.True(Fitness(5) > Fitness(1));
+    }
 }
