@@ -476,10 +476,11 @@ public class UIDemo : MonoBehaviour
                 input.text = "";
                 inputBox.SetActive(false);
                 evaluate = true;
-                // The first screen always leaves tree mode and disables Prev and the data buttons,
-                // so nothing can be opened before the story is shown.
+                // The first screen always leaves tree mode and disables the data buttons, so
+                // nothing can be opened before the story is shown. Prev opens once the first Next
+                // has cleared start, and then builds a new story.
                 arbolGenetico = false;
-                botonPrev.interactable = false;
+                botonPrev.interactable = !start;
                 botonM.interactable = false;
                 botonP1.interactable = false;
                 botonP2.interactable = false;
