@@ -8,7 +8,7 @@ namespace UnityEngine
     public class GameObject
     {
         /// <summary>The objects of the loaded scene; a scene load replaces the list.</summary>
-        internal static List<GameObject> loaded = new List<GameObject>();
+        internal static readonly List<GameObject> loaded = new List<GameObject>();
 
         public string name;
         public bool activeSelf { get; private set; } = true;

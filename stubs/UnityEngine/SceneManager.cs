@@ -42,7 +42,7 @@ namespace UnityEngine.SceneManagement
             if (pending == null) return;
             active = new Scene { buildIndex = pending.Value };
             pending = null;
-            GameObject.loaded = new System.Collections.Generic.List<GameObject>();
+            GameObject.loaded.Clear();
             sceneBuilder(active.buildIndex);
         }
 
