@@ -7,7 +7,7 @@ namespace UnityEngine
 {
     public class GameObject
     {
-        /// <summary>The objects of the loaded scene; a scene load replaces the list.</summary>
+        /// <summary>The objects of the loaded scene; a scene load empties the list.</summary>
         internal static readonly List<GameObject> loaded = new List<GameObject>();
 
         public string name;
