@@ -177,7 +177,7 @@ public class Accion
 
         //Social
         StaticResources.acciones.Add("ignorar", new Accion("le ignora", Situacion.Social, 2, true, "continúa ignorándole"));
-        StaticResources.acciones.Add("callar", new Accion("se calla", Situacion.Social, 2, true, "sigue callado"));
+        StaticResources.acciones.Add("callar", new Accion("se calla", Situacion.Social, 2, true, "sigue callado", "sigue callada"));
         StaticResources.acciones.Add("perdonar", new Accion("le pide perdón", Situacion.Social, 3, true, "le perdona de nuevo"));
         StaticResources.acciones.Add("dar la razón", new Accion("da la razón a", Situacion.Social, 3, false, "sigue dándole la razón a"));
         StaticResources.acciones.Add("llorar", new Accion("llora", Situacion.Social, 3, true, "no deja de llorar"));
@@ -209,7 +209,7 @@ public class Accion
 
         StaticResources.acciones.Add("carcajada", new Accion("suelta una carcajada", Situacion.Inspeccion, 2, true, "suelta otra carcajada"));
         StaticResources.acciones.Add("esquivar", new Accion("esquiva a", Situacion.Actividad, 5, false, "sigue esquivando a"));
-        StaticResources.acciones.Add("sorprenderse", new Accion("se sorprende", Situacion.Inspeccion, 4, true, "sigue sorprendido"));
+        StaticResources.acciones.Add("sorprenderse", new Accion("se sorprende", Situacion.Inspeccion, 4, true, "sigue sorprendido", "sigue sorprendida"));
 
         StaticResources.acciones.Add("bajar humos", new Accion("intenta bajarle los humos", Situacion.Enfrentamiento, 2, true, "sigue intentando bajarle los humos"));
         StaticResources.acciones.Add("hacer foto", new Accion("saca la cámara para hacerse una foto con", Situacion.Actividad, 2, false, "se hace otra foto con"));

@@ -45,6 +45,7 @@ public class ArbolGenetico{
 			// The search leaves one action on the goal's executor stack, so it is popped before
 			// the best path is replayed.
 			ultimo.GetEjecutor().PopAccion();
+			count = c; //Cada pasada cuenta solo su propio camino.
 			actual = primero;
 			count++;
 			while (actual.GetBestHijo() != null) {
@@ -224,14 +225,14 @@ public class ArbolGenetico{
   /// Moving forward pushes the current action before advancing, so Anterior can undo it with a pop.
   /// </summary>
   public void Siguiente(){
-	  if(indice < count){
+	  if(indice < count - 1){
 		actual.GetEjecutor().PushAccion(actual.GetAccionResultante());
 		actual = actual.GetBestHijo();
 		indice++;
 	  }
   }
 	public void Anterior(){
-		if(indice >= 0){
+		if(indice > 0){
 			actual = actual.GetPadre();
 			actual.GetEjecutor().PopAccion();
 			indice--;

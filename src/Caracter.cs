@@ -15,12 +15,12 @@ public class Caracter
 	public Personalidad persEnfrentamiento;
 	
 	public Caracter(){
-		// The float overload of Random.Range excludes the top, so the +1 with truncation gives
-		// integers 0 to maxBehaviorValue with equal odds.
-		this.socialValue = (short)Random.Range(0f, StaticParam.maxBehaviorValue + 1);
-		this.actividadValue =  (short)Random.Range(0f, StaticParam.maxBehaviorValue + 1);;
-		this.inspeccionValue =  (short)Random.Range(0f, StaticParam.maxBehaviorValue + 1);;
-		this.enfrentamientoValue =  (short)Random.Range(0f, StaticParam.maxBehaviorValue + 1);;
+		// The int overload of Random.Range excludes the top, so the +1 gives integers 0 to
+		// maxBehaviorValue with equal odds.
+		this.socialValue = (short)Random.Range(0, StaticParam.maxBehaviorValue + 1);
+		this.actividadValue =  (short)Random.Range(0, StaticParam.maxBehaviorValue + 1);;
+		this.inspeccionValue =  (short)Random.Range(0, StaticParam.maxBehaviorValue + 1);;
+		this.enfrentamientoValue =  (short)Random.Range(0, StaticParam.maxBehaviorValue + 1);;
 		persSocial = new Personalidad(Situacion.Social, this.socialValue);
 		persActividad = new Personalidad(Situacion.Actividad, this.actividadValue);
 		persInspeccion = new Personalidad(Situacion.Inspeccion, this.inspeccionValue);

@@ -19,7 +19,7 @@ public class Mapa
     }
     public Mapa(){ //Mapa aleatorio
         // Ambient index 0 to 11, matching the 12 lists in SacarAmbienteLista.
-        short amb = (short)Random.Range(0f, 12f);
+        short amb = (short)Random.Range(0, 12);
         this.ambiente = SacarAmbienteEspañol(amb);
         AñadirNodos(amb);
         for(int i = 0 ; i <  nodos.Count; i++){ //De este modo son bidireccionales 
@@ -45,7 +45,7 @@ public class Mapa
         nodos.Add(new Escenario(nodosAeliminar[0], true)); //inicio
         int p = 0;
         for(i = 0; i < num; i++){ //No tenemos en cuenta las dos primeras
-            p = (int)Random.Range(0f, (float)nodosAeliminarL.Count);
+            p = Random.Range(0, nodosAeliminarL.Count);
             nodos.Add(new Escenario(nodosAeliminarL[p], true));
             nodosAeliminarL.RemoveAt(p);
         }

@@ -65,11 +65,11 @@ public class Poblacion {
 			// roughly 4, 3, 2 and 1 of those slots. The walk subtracts these weights in order
 			// until it passes the drawn number.
 			int sum = StaticParam.individualsNumber * (StaticParam.individualsNumber +1) / 2;
-			int prob = (int)UnityEngine.Random.Range (0f, sum);
+			int prob = UnityEngine.Random.Range (0, sum);
 			int indice = 0;
 			int count = StaticParam.individualsNumber;
 			int i = 0;
-			while (i < prob) 
+			while (i <= prob) 
 			{
 				if(count != StaticParam.individualsNumber)
 					indice++;

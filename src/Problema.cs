@@ -92,9 +92,11 @@ public class Problema
 			return new KeyValuePair<Accion, float> (desencadenante, -StaticParam.bestFitness);
 		}
 
-		// This excludes finishing actions, so the array is empty if every chained action is a
-		// finisher. RuletaSesgada would then index an empty array.
+		// This excludes finishing actions; if every chained action is a finisher, the draw is
+		// made among the finishers instead.
 		KeyValuePair<Accion, float>[] parejas = CrearPar (desencadenante.GetEncadenantes (), sujeto, false);
+		if (parejas.Length == 0)
+			parejas = CrearPar (desencadenante.GetEncadenantes (), sujeto, true);
 		
 
 		return RuletaSesgada (parejas);
@@ -299,12 +301,12 @@ public class Problema
 
 		//Tenemos un array de acciones donde cada accion tendra un porcentaje
 		int mdtn = encad.Length * (encad.Length+1) / 2;
-		int rand = (int)UnityEngine.Random.Range (0f, mdtn);
+		int rand = UnityEngine.Random.Range (0, mdtn);
 
 		int indice = 0;
 		int count = encad.Length;
 		int i = 0;
-		while (i < rand) 
+		while (i <= rand) 
 		{
 			if(count != encad.Length)
 				indice++;

@@ -76,13 +76,12 @@ public static class StaticResources {
         Lugar("Galeón","un"), new Lugar("Mar","el"), new Lugar("Taberna","una"), new Lugar("Cueva","una"), new Lugar("Acantilado","un"), new
         Lugar("Volcán","un")};
     /// <summary>
-    /// "Laboratorio" takes "una" here but "un" in cyberpunk; each article is taken from its own
-    /// entry, so the two arrays can disagree.
+    /// "Laboratorio" takes "un" here as in cyberpunk; each article is taken from its own entry.
     /// </summary>
     public static Lugar[] metropoli = new Lugar[] {new Lugar("Edificio","un"), new Lugar("Polígono Industrial","un"), new Lugar("Jardín","un"), new
         Lugar("Rascacielos","un"), new Lugar("Museo","un"), new Lugar("Biblioteca","una"), new Lugar("Río","un"), new Lugar("Puente","un"), new
         Lugar("Restaurante","un"), new Lugar("Túnel","un"), new Lugar("Fábrica","una"), new Lugar("Empresa","una"), new Lugar("Despachos","los"), new
-        Lugar("Almacenes","unos"), new Lugar("Puerto","el"), new Lugar("Carretera","una"), new Lugar("Laboratorio","una"), new Lugar("Alcantarillas","unas"), new
+        Lugar("Almacenes","unos"), new Lugar("Puerto","el"), new Lugar("Carretera","una"), new Lugar("Laboratorio","un"), new Lugar("Alcantarillas","unas"), new
         Lugar("Parque","un"), new Lugar("Barrio de Tiendas","el"), new Lugar("Tienda","una"), new Lugar("Costa","la"), new Lugar("Desguace","el"), new
         Lugar("Estación","la")};
     public static Lugar[] cyberpunk = new Lugar[] {new Lugar("Barrio de Tiendas","un"), new Lugar("Edificio Abandonado","un"), new Lugar("Museo","un"), new

@@ -175,8 +175,8 @@ public class UIDemo : MonoBehaviour
         #endregion
 
         #region Arbol Genetico
-        // Once in tree mode, question still rises with every Next. That keeps it in step with the
-        // tree position, so going back past the first event lands on question 6.
+        // Once in tree mode, question still rises with every Next that moves the tree. That keeps it
+        // in step with the tree position, so going back past the first event lands on question 6.
         if (arbolGenetico == true)
         {
             botonNext.interactable = true;
@@ -273,6 +273,7 @@ public class UIDemo : MonoBehaviour
                 else
                 {
                     leave = true;
+                    question--; //Sin paso en el árbol, la pregunta tampoco avanza.
                 }
             }
         }

@@ -196,7 +196,7 @@ public class UIManager : MonoBehaviour
                     InputSelection("inputField");
 
                     input.contentType = InputField.ContentType.IntegerNumber; //Cambia el tipo de input-get. 
-                    // Two characters cap the age at 99 and keep short.Parse in Bautizar within
+                    // Two characters cap the age at 99 and keep the parse in Bautizar within
                     // short range.
                     input.characterLimit = 2; //Y límite de carácteres a introducir.
 
@@ -435,6 +435,7 @@ public class UIManager : MonoBehaviour
         }
         else
         {
+            salto = 0; //La respuesta dada aquí ya no vale al volver atrás.
             // The top of lastSaltos says how the current question was reached: 0 means by a plain
             // step, any other value is the question the jump started from. Start seeds it with one
             // 0 so this read never finds the list empty on question 1.
@@ -857,8 +858,12 @@ public class UIManager : MonoBehaviour
                     break;
                 case 4:
                     // The field's IntegerNumber content type limits the text to digits, with a
-                    // possible leading minus sign.
-                    edad = short.Parse(newName);
+                    // possible leading minus sign, so a text that is no age keeps Next locked.
+                    if (!short.TryParse(newName, out edad) || edad < 0)
+                    {
+                        evaluate = false;
+                        return;
+                    }
                     break;
             }
 

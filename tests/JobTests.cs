@@ -99,7 +99,9 @@ public class JobTests
             Do("prev");
             Assert.Equal(back, ui.question);
         }
-        Do("next", "yes", "next");
+        Do("next", "yes", "prev", "next");
+        Assert.Equal(8, ui.question);
+        Do("yes", "next");
         Assert.Equal(13, ui.question);
         Do("prev");
         Assert.Equal(8, ui.question);

@@ -103,6 +103,37 @@ public class RulesTests
     }
 
     [Fact]
+    public void ArcTreeStaysOnItsFirstAndLastStepWhenSteppedPastThem()
+    {
+        Fresh.Dictionaries();
+        Accion.CrearDiccionario();
+        Personaje hero = new Personaje(), villain = new Personaje();
+        ArbolGenetico tree = new ArbolGenetico(new Problema(hero, villain, Accion.RecibirAccionInicializadora()),
+            new Problema(hero, villain, Accion.RecibirAccionFinalizadora()), StaticParam.initialIteration, 0);
+        string first = tree.MostrarDescripcion();
+        tree.Anterior();
+        Assert.Equal(0, tree.indice);
+        Assert.Equal(first, tree.MostrarDescripcion());
+        tree.GoTo(tree.GetCount() - 1);
+        string last = tree.MostrarDescripcion();
+        tree.Siguiente();
+        Assert.Equal(tree.GetCount() - 1, tree.indice);
+        Assert.Equal(last, tree.MostrarDescripcion());
+    }
+
+    [Fact]
+    public void ActionThatChainsOnlyIntoEndingsIsFollowedByAnEnding()
+    {
+        Fresh.Dictionaries();
+        Accion.CrearDiccionario();
+        Accion[] endings = { StaticResources.acciones["irse"], StaticResources.acciones["despedirse"] };
+        Accion greet = new Accion("saluda a", Situacion.Social, 3, false, "sigue saludando a");
+        greet.AddEncadenantes(endings);
+        Problema child = new Problema(new Personaje(), new Personaje(), greet).CrearHijo();
+        Assert.Contains(child.GetAccionResultante(), endings);
+    }
+
+    [Fact]
     public void LuckRaisesFitness()
     {
         float Fitness(short luck)
