@@ -501,14 +501,14 @@ public class Accion
         // The float overload of Random.Range can return its maximum, so the truncated index lies
         // between 0 and Count inclusive. With the 13 openings the index is 0 to 12, and it is 13
         // only when the draw is exactly 13.0.
-        int totalAccInicializadoras = (int)(Random.Range(0f, StaticResources.accionesInicializadoras.Count));
+        int indiceInicializadora = (int)(Random.Range(0f, StaticResources.accionesInicializadoras.Count));
         int cont = 0;
 
         // Takes the entry at the drawn position in enumeration order. A dictionary has no index
         // access, so the loop counts entries instead.
         foreach(KeyValuePair<string, Accion> accion in StaticResources.accionesInicializadoras)
         {
-            if(cont++ == totalAccInicializadoras)
+            if(cont++ == indiceInicializadora)
             {
                 return accion.Value;
             }
@@ -526,12 +526,12 @@ public class Accion
     {
         // The index lies between 0 and Count inclusive. With 8 closings it is 0 to 7, and 8 only
         // when the draw is exactly 8.0.
-        int totalAccFinalizadoras = (int)(Random.Range(0f, StaticResources.accionesFinalizadoras.Count));
+        int indiceFinalizadora = (int)(Random.Range(0f, StaticResources.accionesFinalizadoras.Count));
         int cont = 0;
 
         foreach(KeyValuePair<string, Accion> accion in StaticResources.accionesFinalizadoras)
         {
-            if (cont++ == totalAccFinalizadoras)
+            if (cont++ == indiceFinalizadora)
             {
                 return accion.Value;
             }

@@ -187,7 +187,7 @@ public class ArbolGenetico{
 			else{
 				Accion oldUltimo = ultimo.GetAccionResultante();
 				float bestFitness = -StaticParam.bestFitness;
-				float fake = -StaticParam.bestFitness;
+				float bestFitnessNoFinalizador = -StaticParam.bestFitness;
 				float bestFitnessActual = -StaticParam.bestFitness;
 				bool acabado = false;
 				// Once a finalizer has been seen, non-finalizers are no longer considered, and a
@@ -204,9 +204,9 @@ public class ArbolGenetico{
 					}
 					else if(!acabado){
 						bestFitnessActual = Problema.CalcularFitness(accion, step.GetReceptor());
-						if(bestFitnessActual > fake){ //Forzamos la búsqueda para todas las acciones, pues sinó las últimas 4 no las comprueba.
+						if(bestFitnessActual > bestFitnessNoFinalizador){ //Forzamos la búsqueda para todas las acciones, pues sinó las últimas 4 no las comprueba.
 							oldUltimo = accion;
-							fake = bestFitnessActual;
+							bestFitnessNoFinalizador = bestFitnessActual;
 						}
 					}
 				}

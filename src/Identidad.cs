@@ -97,8 +97,8 @@ public class Identidad{
                 break;
         }
         // Rounding makes the first and last names half as likely as the others.
-        int df = Mathf.RoundToInt(Random.Range(0f, (float)(names.Length - 1)));
-        return names[df];
+        int indice = Mathf.RoundToInt(Random.Range(0f, (float)(names.Length - 1)));
+        return names[indice];
     }
     public string GetNombre() => this.nombre;
     public int GetEdad() => this.edad;

@@ -35,21 +35,21 @@ public class Mapa
     /// num+2 entries.
     /// </summary>
     private void AñadirNodos(short amb){
-        Lugar[] nodosAeliminar = SacarAmbienteLista(amb);
+        Lugar[] lugares = SacarAmbienteLista(amb);
         int num = Mathf.RoundToInt(Random.Range((int)StaticParam.minDuration, StaticParam.maxDuration - 1));
         List<Lugar> nodosAeliminarL = new List<Lugar>();
         int i;
-        for(i = 2; i < nodosAeliminar.Length; i++){
-            nodosAeliminarL.Add(nodosAeliminar[i]);
+        for(i = 2; i < lugares.Length; i++){
+            nodosAeliminarL.Add(lugares[i]);
         }
-        nodos.Add(new Escenario(nodosAeliminar[0], true)); //inicio
+        nodos.Add(new Escenario(lugares[0], true)); //inicio
         int p = 0;
         for(i = 0; i < num; i++){ //No tenemos en cuenta las dos primeras
             p = Random.Range(0, nodosAeliminarL.Count);
             nodos.Add(new Escenario(nodosAeliminarL[p], true));
             nodosAeliminarL.RemoveAt(p);
         }
-        nodos.Add(new Escenario(nodosAeliminar[1], false));
+        nodos.Add(new Escenario(lugares[1], false));
     }
     public Escenario BuscaNodo(string name){
         foreach(Escenario node in nodos){

@@ -120,7 +120,7 @@ public class Personaje {
 	public void GetHeroRole(){
 
 		string social = pers.GetSocialBehavior ();
-		string puede = pers.GetActivityBehavior ();
+		string actividad = pers.GetActivityBehavior ();
 		string insp = pers.GetInspectionBehavior ();
 		string pelea = pers.GetConfrontationBehavior ();
 
@@ -151,11 +151,11 @@ public class Personaje {
 					asignaciones [i]++;
 				if (pelea == PersonalidadSituacional.Cobarde.ToString ())
 					asignaciones [i]++;
-				if (puede == PersonalidadSituacional.Holgazana.ToString ())
+				if (actividad == PersonalidadSituacional.Holgazana.ToString ())
 					asignaciones [i]++;
 				break;
 			case 2:
-				if (puede == PersonalidadSituacional.Veleta.ToString ())
+				if (actividad == PersonalidadSituacional.Veleta.ToString ())
 					asignaciones [i]++;
 				if (social == PersonalidadSituacional.Vergonzosa.ToString ())
 					asignaciones [i]++;
@@ -175,11 +175,11 @@ public class Personaje {
 					asignaciones [i]++;
 				if (pelea == PersonalidadSituacional.Firme.ToString ())
 					asignaciones [i]++;
-				if (puede == PersonalidadSituacional.Serena.ToString ())
+				if (actividad == PersonalidadSituacional.Serena.ToString ())
 					asignaciones [i]++;
 				break;
 			case 5:
-				if (puede == PersonalidadSituacional.Activa.ToString ())
+				if (actividad == PersonalidadSituacional.Activa.ToString ())
 					asignaciones [i]++;
 				if (insp == PersonalidadSituacional.Reflexiva.ToString ())
 					asignaciones [i]++;
@@ -191,11 +191,11 @@ public class Personaje {
 					asignaciones [i]++;
 				if (pelea == PersonalidadSituacional.Pacifica.ToString ())
 					asignaciones [i]++;
-				if (puede == PersonalidadSituacional.Despreocupada.ToString ())
+				if (actividad == PersonalidadSituacional.Despreocupada.ToString ())
 					asignaciones [i]++;
 				break;
 			case 7:    
-				if (puede == PersonalidadSituacional.Alocada.ToString ())
+				if (actividad == PersonalidadSituacional.Alocada.ToString ())
 					asignaciones [i]++;
 				if (social == PersonalidadSituacional.Diplomatica.ToString ())
 					asignaciones [i]++;

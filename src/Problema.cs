@@ -300,8 +300,8 @@ public class Problema
 	private KeyValuePair<Accion,float> RuletaSesgada(KeyValuePair<Accion, float>[] encad){
 
 		//Tenemos un array de acciones donde cada accion tendra un porcentaje
-		int mdtn = encad.Length * (encad.Length+1) / 2;
-		int rand = UnityEngine.Random.Range (0, mdtn);
+		int sum = encad.Length * (encad.Length+1) / 2;
+		int rand = UnityEngine.Random.Range (0, sum);
 
 		int indice = 0;
 		int count = encad.Length;

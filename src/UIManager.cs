@@ -776,9 +776,9 @@ public class UIManager : MonoBehaviour
         Caracter personalidad_final = personalidad.EvaluarResultados(primeraQ, segundaQ, terceraQ, cuartaQ, //Creo el carácter.
                                                                      quintaQ, sextaQ, septimaQ, octavaQ);
 
-        Estadisticas head = new Estadisticas(personalidad_final); //Genero las estadísticas.
+        Estadisticas estadisticas = new Estadisticas(personalidad_final); //Genero las estadísticas.
 
-        heroe = new Personaje(yo, head, personalidad_final);
+        heroe = new Personaje(yo, estadisticas, personalidad_final);
     }
 
     //Mapa
