@@ -23,7 +23,6 @@ public class ArbolGenetico{
 		iteracion = iterac;
 		num = 0;
 		count = c;
-		var bestFitness = StaticParam.bestFitness;
 		short mejoraNivel = 0;
 		// True when both ends share executor and receptor; this decides which generation parities
 		// GenEvaluadora counts.
@@ -85,7 +84,6 @@ public class ArbolGenetico{
 			P1.EvaluarContextoPosterior(ultimo);
 		}
 		float bestFitnessPosterior = P1.GetFitnessPosterior();//En el nodo actual se almacena la acción desde el padre que produce. Actual es igual en ambas ecuaciones
-		float he = P1.GetFitnessPrevia();
 		float bestFitnessActual = -StaticParam.bestFitness;
 		// Leaf case: the action pushed for this node is popped before returning so the caller's
 		// stack stays balanced.

@@ -18,9 +18,9 @@ public class Caracter
 		// The int overload of Random.Range excludes the top, so the +1 gives integers 0 to
 		// maxBehaviorValue with equal odds.
 		this.socialValue = (short)Random.Range(0, StaticParam.maxBehaviorValue + 1);
-		this.actividadValue =  (short)Random.Range(0, StaticParam.maxBehaviorValue + 1);;
-		this.inspeccionValue =  (short)Random.Range(0, StaticParam.maxBehaviorValue + 1);;
-		this.enfrentamientoValue =  (short)Random.Range(0, StaticParam.maxBehaviorValue + 1);;
+		this.actividadValue =  (short)Random.Range(0, StaticParam.maxBehaviorValue + 1);
+		this.inspeccionValue =  (short)Random.Range(0, StaticParam.maxBehaviorValue + 1);
+		this.enfrentamientoValue =  (short)Random.Range(0, StaticParam.maxBehaviorValue + 1);
 		persSocial = new Personalidad(Situacion.Social, this.socialValue);
 		persActividad = new Personalidad(Situacion.Actividad, this.actividadValue);
 		persInspeccion = new Personalidad(Situacion.Inspeccion, this.inspeccionValue);
@@ -59,7 +59,7 @@ public class Caracter
 	/// example behavior 3 can give 0 to 5.
 	/// </summary>
 	private short MutateBehaviors(short behavior){
-		float min = Random.Range(0f, (float)behavior);
+		float min = Random.Range(0f, behavior);
 		float max = Random.Range((float)behavior, StaticParam.maxBehaviorValue + 1);
 		return (short)Random.Range(min, max);
 	}

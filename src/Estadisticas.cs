@@ -98,7 +98,7 @@ public class Estadisticas{
 		}
 		int j = 0;
 		for(int i = 0; i < bonus.Length; i++){
-			j = (int)Random.Range(0, ints.Count);
+			j = Random.Range(0, ints.Count);
 			values[i] = ints[j];
 			ints.RemoveAt(j);
 		}
@@ -114,7 +114,7 @@ public class Estadisticas{
 		values[0] += (short)((s + e + i + a) * 5);
 		values[1] += (short)((e * 10) + (a * 10));
 		values[2] += (short)((Mathf.Abs(a - 5) * 15) + (s * 5));
-		values[3] += (short)((i * 10) + (s * 5) + ((e + 3 > 5) ? Mathf.Abs((e) - 5) * 5 : (e + 3) * 5));
+		values[3] += (short)((i * 10) + (s * 5) + ((e + 3 > 5) ? Mathf.Abs(e - 5) * 5 : (e + 3) * 5));
 		values[4] += (short)((e == 5) ? 10 : (e +1) * 20);
 		values[5] += (short)(a * 20);
 		return values;
@@ -142,4 +142,4 @@ public class Estadisticas{
 
 	public short GetSuerte() => this.suerte;
 	
-};
+}

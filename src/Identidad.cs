@@ -97,7 +97,7 @@ public class Identidad{
                 break;
         }
         // Rounding makes the first and last names half as likely as the others.
-        int indice = Mathf.RoundToInt(Random.Range(0f, (float)(names.Length - 1)));
+        int indice = Mathf.RoundToInt(Random.Range(0f, names.Length - 1));
         return names[indice];
     }
     public string GetNombre() => this.nombre;

@@ -36,7 +36,7 @@ public class Mapa
     /// </summary>
     private void AñadirNodos(short amb){
         Lugar[] lugares = SacarAmbienteLista(amb);
-        int num = Mathf.RoundToInt(Random.Range((int)StaticParam.minDuration, StaticParam.maxDuration - 1));
+        int num = Mathf.RoundToInt(Random.Range(StaticParam.minDuration, StaticParam.maxDuration - 1));
         List<Lugar> nodosAeliminarL = new List<Lugar>();
         int i;
         for(i = 2; i < lugares.Length; i++){

@@ -15,7 +15,6 @@ public class Personalidad{
 			{ PersonalidadSituacional.Cobarde, PersonalidadSituacional.Pacifica, PersonalidadSituacional.Sensata, PersonalidadSituacional.Firme, PersonalidadSituacional.Valiente, PersonalidadSituacional.Agresiva }
 		};
 		short s;
-		short val = valor;
 		switch (sit)
 		{
 			case Situacion.Social:
@@ -32,7 +31,7 @@ public class Personalidad{
 				s = 3;
 				break;
 		}
-		this.personalidad = this.personalityMatrix[s, val];
+		this.personalidad = this.personalityMatrix[s, valor];
 	}
 	public string GetPersonalidad() => this.personalidad.ToString();
 	public string GetSituacion() => this.situacion.ToString();

@@ -60,7 +60,6 @@ public class Poblacion {
 
 	private Personaje Selection(Poblacion poblado)
 	{
-		    Personaje result;
 			// Triangular weights: with 4 individuals the total is 4*5/2 = 10, and ranks 0..3 get
 			// roughly 4, 3, 2 and 1 of those slots. The walk subtracts these weights in order
 			// until it passes the drawn number.
@@ -77,8 +76,7 @@ public class Poblacion {
 				count--;
 
 			}
-			result = poblado.GetIndividuo (indice);
-			return result;
+			return poblado.GetIndividuo (indice);
 	}
 
 	private void AddByFitness(Personaje newPersonaje)

@@ -72,7 +72,6 @@ public class Problema
 
 		if (cumple) {
 			KeyValuePair<Accion, float>[] listaAcciones = CrearPar (accionResultante.GetEncadenantes (), final.GetEjecutor (), true);
-			float maxFitness = listaAcciones [0].Value;
 			float aux = 0;
 			foreach (KeyValuePair<Accion, float> a in listaAcciones) {
 				if (a.Key == accionFinal) {
