@@ -113,9 +113,9 @@ public class Estadisticas{
 		short[] values  = AlterarOrdenBonus(bonus);
 		values[0] += (short)((s + e + i + a) * 5);
 		values[1] += (short)((e * 10) + (a * 10));
-		values[2] += (short)((Mathf.Abs(a - 5) * 15) + (s * 5));
-		values[3] += (short)((i * 10) + (s * 5) + ((e + 3 > 5) ? Mathf.Abs(e - 5) * 5 : (e + 3) * 5));
-		values[4] += (short)((e == 5) ? 10 : (e +1) * 20);
+		values[2] += (short)((Mathf.Abs(a - StaticParam.maxBehaviorValue) * 15) + (s * 5));
+		values[3] += (short)((i * 10) + (s * 5) + ((e + 3 > StaticParam.maxBehaviorValue) ? Mathf.Abs(e - StaticParam.maxBehaviorValue) * 5 : (e + 3) * 5));
+		values[4] += (short)((e == StaticParam.maxBehaviorValue) ? 10 : (e +1) * 20);
 		values[5] += (short)(a * 20);
 		return values;
 	}

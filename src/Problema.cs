@@ -80,7 +80,7 @@ public class Problema
 				}
 
 			}
-			postFitness = Mathf.Min (aux * bonus, 5);
+			postFitness = Mathf.Min (aux * bonus, StaticParam.bestFitness);
 		}
     }
 
@@ -171,7 +171,7 @@ public class Problema
 		float bonus = RolBonus (sujeto.rol, desencadenante) ? 0.5f : 0;
 		//Fitness reclamp
 
-		return MutateFitness(Mathf.Max(Mathf.Min(5f - dist - (5f - sit)/3f - (repeated*repeated)/2f + bonus, 5f), 0f));
+		return MutateFitness(Mathf.Max(Mathf.Min(StaticParam.bestFitness - dist - (StaticParam.maxBehaviorValue - sit)/3f - (repeated*repeated)/2f + bonus, StaticParam.bestFitness), 0f));
 	}
 
 	//Mutate
